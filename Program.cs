@@ -1,4 +1,4 @@
-// The start: does the engine's part, putting the scripts on objects and running their frames.
+// Does the engine's part: puts the scripts on objects and runs their frames.
 using UnityEngine;
 using UnityEngine.UI;
 
