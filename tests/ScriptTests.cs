@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-public class JobTests
+public class ScriptTests
 {
 	static string Run(params string[] args)
 	{
